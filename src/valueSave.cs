@@ -152,5 +152,6 @@ public class valueSave : MonoBehaviour
     }
     public void loadWords()
     {
+        readFile();
     }
 }
