@@ -34,14 +34,14 @@ namespace UnityEngine
 
         public void SendMessage(string methodName)
         {
-            foreach (Component component in components.ToArray())
+            foreach (Component component in components)
                 Call(component, methodName);
         }
 
         static void Call(Component component, string methodName)
         {
             MethodInfo method = component.GetType().GetMethod(methodName,
-                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, System.Type.EmptyTypes);
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             method?.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
         }
     }
