@@ -49,8 +49,7 @@ public class ValueSaveTests
     [Fact]
     public void ReadFileToWriteAppendsTheKeptWords()
     {
-        GameObject host = new GameObject();
-        host.AddComponent<valueSave>();
+        GameObject host = Start().gameObject;
         string here = Directory.GetCurrentDirectory();
         string folder = Directory.CreateTempSubdirectory().FullName;
         Directory.CreateDirectory(Path.Combine(folder, "Assets", "Resources"));
