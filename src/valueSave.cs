@@ -76,14 +76,14 @@ public class valueSave : MonoBehaviour
         string[] arr = txt.Split(separators);
         string content = string.Empty;
         Debug.Log(arr.Length);
-        string[] s = new string[] { "a", "e", "i", "o", "u", "y" };
+        string[] vowels = new string[] { "a", "e", "i", "o", "u", "y" };
         bool hasVowel;
         for (int i = 0; i < arr.Length; i++)
         {
             hasVowel = false;
-            for (int j = 0; j < s.Length; j++)
+            for (int j = 0; j < vowels.Length; j++)
             {
-                if (arr[i].Contains(s[j]))
+                if (arr[i].Contains(vowels[j]))
                 {
                     hasVowel = true;
                     break;
