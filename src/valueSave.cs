@@ -101,23 +101,23 @@ public class valueSave : MonoBehaviour
         writer.WriteLine(content);
         writer.Close();
     }
-    public string getWord(int lenght)
+    public string getWord(int length)
     {
-        if (lenght == 3)
+        if (length == 3)
         {
             // The integer Random.Range excludes its max, giving an index from 0 to Count-1. An
             // empty list throws here.
             return listWord_3C[Random.Range(0, listWord_3C.Count)];
         }
-        else if (lenght == 4)
+        else if (length == 4)
         {
             return listWord_4C[Random.Range(0, listWord_4C.Count)];
         }
-        else if (lenght == 5)
+        else if (length == 5)
         {
             return listWord_5C[Random.Range(0, listWord_5C.Count)];
         }
-        else if (lenght >= 6)
+        else if (length >= 6)
         {
             return listWord_6C[Random.Range(0, listWord_6C.Count)];
         }
